@@ -110,7 +110,7 @@ namespace ColorVeil
             {
                 CreateHandle();
                 RegisterHotKey(Properties.Settings.Default.VeilTurnOnOffHotKey);
-                notifyIcon.Visible = Properties.Settings.Default.ShowNotificationIcon;
+                ToggleNotificationIcon(Properties.Settings.Default.ShowNotificationIcon);
                 SetVeil(Properties.Settings.Default.VeilTurnOnStartup);
                 if (Properties.Settings.Default.ShowWelcomeScreen)
                     ShowSettingsForm();
