@@ -221,7 +221,7 @@ namespace ColorVeil
             MainForm.TheMainForm.ToggleVeil();
         }
 
-        private void EventQuitButtonClick(object sender, EventArgs e)
+        private void QuitButton_Click(object sender, EventArgs e)
         {
             MainForm.TheMainForm.Close();
         }
@@ -346,7 +346,7 @@ namespace ColorVeil
             this.quitButton.TabIndex = 2;
             this.quitButton.Text = "&Quit ColorVeil";
             this.quitButton.UseVisualStyleBackColor = false;
-            this.quitButton.Click += new System.EventHandler(this.EventQuitButtonClick);
+            this.quitButton.Click += new System.EventHandler(this.QuitButton_Click);
             // 
             // pickColorButton
             // 
