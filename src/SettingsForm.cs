@@ -41,7 +41,7 @@ namespace ColorVeil
             colorTextBox.AutoCompleteCustomSource.AddRange(Enum.GetNames(typeof(KnownColor)));
             // The setting is a fraction and the trackbar works in whole percent, so 0.7 becomes
             // 70. The trackbar only allows 1 to 99.
-            opacityTrackBar.Value = ((int)Math.Round(Properties.Settings.Default.VeilOpacity * 100));
+            opacityTrackBar.Value = (int)Math.Round(Properties.Settings.Default.VeilOpacity * 100);
             UpdateOpacityText();
             hotKeyTextBox.HotKey = Properties.Settings.Default.VeilTurnOnOffHotKey;
             // Setting HotKey above raises TextChanged, which enables Apply; it is disabled again
